@@ -1,5 +1,5 @@
 using Microsoft.Practices.Composite.Modularity;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Windows;
 using BelneLia.Visualisation.CommonShell;
 using BelneLia.TorroRex.UI.Infrastructure;
