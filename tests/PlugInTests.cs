@@ -47,7 +47,7 @@ public class PlugInTests
     [Fact]
     public void ButtonShowsOnlyForCaseViewAndContext()
     {
-        var command = new AfamPlugInCommand();
+        var command = Assert.Single(LoadPlugIn().GetUICommandList());
         Assert.True(command.IsShowInCurrentContext("CaseView"));
         Assert.True(command.IsShowInCurrentContext("Context"));
         Assert.False(command.IsShowInCurrentContext("Home"));
