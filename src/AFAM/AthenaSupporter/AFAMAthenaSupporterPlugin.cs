@@ -80,12 +80,22 @@ namespace AFAM.AthenaSupporter
                 propertyInfos.Add(new AFAMPropertyInfo { Name = name, Formula = formula });
             });
             // save to file
-            using (var fs = new FileStream(@"D:\test\property.json", FileMode.Create, FileAccess.Write))
+            try
             {
-                // FileMode.Create replaces any earlier export. The folder must already exist, or
-                // the FileStream constructor throws before anything is written.
-                DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(List<AFAMPropertyInfo>));
-                ser.WriteObject(fs, propertyInfos);
+                using (var fs = new FileStream(@"D:\test\property.json", FileMode.Create, FileAccess.Write))
+                {
+                    // FileMode.Create replaces any earlier export. The folder must already exist, or
+                    // the FileStream constructor throws before anything is written.
+                    DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(List<AFAMPropertyInfo>));
+                    ser.WriteObject(fs, propertyInfos);
+                }
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                // A missing drive or folder, or no write access, is shown to the user instead of
+                // "Created!", and the host goes on.
+                MessageBox.Show(ex.Message);
+                return;
             }
 
             // Shown only after the stream is closed, so the file is complete when the user sees
