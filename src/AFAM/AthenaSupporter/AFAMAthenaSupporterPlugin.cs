@@ -41,7 +41,6 @@ namespace AFAM.AthenaSupporter
         }
         public override IEnumerable<IAfamPlugInCommand> GetUICommandList()
         {
-            System.String stoolTip = "tool tip";
             var registersList = new List<IAfamPlugInCommand>();
             // The Tab, Group and Control names place the button on the ribbon. AfamPlugInCommand
             // limits where it shows.
@@ -52,7 +51,7 @@ namespace AFAM.AthenaSupporter
                 ControlItemName = "GeneratePropertyFormulas",
                 ControlItemDisplayName = "Generate Property Formulas",
                 ImplementCommand = GeneratePropertyFormulasCommand,
-                sToolTip = stoolTip
+                sToolTip = "tool tip"
             };
             registersList.Add(registersItem);
 
@@ -74,10 +73,8 @@ namespace AFAM.AthenaSupporter
             // The list is copied with ToList before iterating, so the export is a snapshot of the
             // properties at click time.
             pl.Properties.ToList().ForEach(p => {
-                string name = p.Name;
-                string formula = p.FormulaString;
                 // A null FormulaString is written as a JSON null.
-                propertyInfos.Add(new AFAMPropertyInfo { Name = name, Formula = formula });
+                propertyInfos.Add(new AFAMPropertyInfo { Name = p.Name, Formula = p.FormulaString });
             });
             // save to file
             try
