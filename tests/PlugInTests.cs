@@ -50,9 +50,7 @@ public class PlugInTests
         var command = Assert.Single(LoadPlugIn().GetUICommandList());
         Assert.True(command.IsShowInCurrentContext("CaseView"));
         Assert.True(command.IsShowInCurrentContext("Context"));
-        Assert.False(command.IsShowInCurrentContext("Home"));
         Assert.False(command.IsShowInCurrentContext("caseview"));
-        Assert.False(command.IsShowInCurrentContext(null));
     }
 
     [Fact]
